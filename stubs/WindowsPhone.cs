@@ -36,6 +36,14 @@ namespace System.Windows
             Build(component, Xaml(resourceLocator).Root, component as FrameworkElement, null);
         }
 
+        /// <summary>Raises UnhandledException; true where it was handled.</summary>
+        public bool RaiseUnhandledException(Exception exception)
+        {
+            ApplicationUnhandledExceptionEventArgs args = new() { ExceptionObject = exception };
+            UnhandledException?.Invoke(this, args);
+            return args.Handled;
+        }
+
         /// <summary>Reads the embedded XAML that the Uri names.</summary>
         internal static XDocument Xaml(Uri uri)
         {
@@ -102,8 +110,21 @@ namespace System.Windows
         /// <summary>Starts the program's Application subclass and shows its screen.</summary>
         private static int Main()
         {
-            Type app = typeof(Application).Assembly.GetTypes().First(type => type.IsSubclassOf(typeof(Application)));
-            Console.WriteLine(Draw(((Application)Activator.CreateInstance(app)).RootVisual));
+            try
+            {
+                Type app = typeof(Application).Assembly.GetTypes().First(type => type.IsSubclassOf(typeof(Application)));
+                Console.WriteLine(Draw(((Application)Activator.CreateInstance(app)).RootVisual));
+            }
+            catch (Exception thrown)
+            {
+                while (thrown is TargetInvocationException) thrown = thrown.InnerException;
+                if (Current == null || !Current.RaiseUnhandledException(thrown))
+                {
+                    Console.Error.WriteLine(thrown);
+                    return 1;
+                }
+            }
+
             return 0;
         }
 
